@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace SolveLin.WPF.Views;
+
+public partial class VandaagView : UserControl
+{
+    /// <summary>
+    /// Only loads the XAML layout; this view has no logic of its own.
+    /// </summary>
+    public VandaagView()
+    {
+        InitializeComponent();
+    }
+}
