@@ -18,12 +18,22 @@ namespace SolveLin.Data.DataAccess
         public DbSet<Onbeschikbaarheid> Onbeschikbaarheden { get; set; }
         public DbSet<Dienst> Diensten { get; set; }
 
+        public NexusDbContext()
+        {
+        }
+
+        public NexusDbContext(DbContextOptions<NexusDbContext> options) : base(options)
+        {
+        }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            // The path is relative, so the database file is resolved against the process working
-            // directory. Starting the app from a different folder opens or creates a different
-            // file.
-            optionsBuilder.UseSqlite("Data Source=nexus.db");
+            // Only the design-time tools get here unconfigured; the program passes its own path
+            // through NexusDbContextFactory. This path is relative to the working directory.
+            if (!optionsBuilder.IsConfigured)
+            {
+                optionsBuilder.UseSqlite("Data Source=nexus.db");
+            }
         }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
@@ -53,7 +63,29 @@ namespace SolveLin.Data.DataAccess
             modelBuilder.Entity<Onbeschikbaarheid>()
                 .HasMany(o => o.Gebruikers)
                 .WithMany(g => g.Onbeschikbaarheden)
-                .UsingEntity(j => j.ToTable("OnbeschikbaarheidDeelnemers"));
+                .UsingEntity(
+                    "GebruikerOnbeschikbaarheid",
+                    r => r.HasOne(typeof(Gebruiker)).WithMany().HasForeignKey("GebruikersGebruikerId").OnDelete(DeleteBehavior.NoAction),
+                    l => l.HasOne(typeof(Onbeschikbaarheid)).WithMany().HasForeignKey("OnbeschikbaarhedenOnbeschikbaarheidId").OnDelete(DeleteBehavior.NoAction),
+                    j => j.ToTable("OnbeschikbaarheidDeelnemers"));
+
+            modelBuilder.Entity<Notitie>()
+                .HasOne(n => n.Auteur)
+                .WithMany(g => g.Notities)
+                .HasForeignKey(n => n.AuteurId)
+                .OnDelete(DeleteBehavior.NoAction);
+
+            modelBuilder.Entity<Notitie>()
+                .HasOne(n => n.Categorie)
+                .WithMany()
+                .HasForeignKey(n => n.NotitieCategorieId)
+                .OnDelete(DeleteBehavior.NoAction);
+
+            modelBuilder.Entity<Onbeschikbaarheid>()
+                .HasOne(o => o.OnbeschikbaarheidType)
+                .WithMany()
+                .HasForeignKey(o => o.OnbeschikbaarheidTypeId)
+                .OnDelete(DeleteBehavior.NoAction);
 
             // HasData needs the explicit key and a constant time. The seeded user's values must
             // stay identical to the snapshot to avoid spurious migrations.
@@ -65,7 +97,7 @@ namespace SolveLin.Data.DataAccess
                 Familienaam = "Begeleider",
                 Email = "sam@voorbeeld.example",
                 PincodeHash = "1234",
-                Rol = GebruikersRol.Begeleider,
+                Rol = GebruikersRol.Coordinator,
                 LaatstGewijzigdOp = new DateTime(2024, 5, 21, 10, 0, 0, DateTimeKind.Utc)
             }
             );
