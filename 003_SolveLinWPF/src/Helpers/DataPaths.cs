@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace SolveLin.WPF.Helpers;
 
 public static class DataPaths

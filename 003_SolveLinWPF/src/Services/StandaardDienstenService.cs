@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text.Json;
 
 namespace SolveLin.WPF.Services
@@ -10,7 +11,8 @@ namespace SolveLin.WPF.Services
         {
             try
             {
-                string json = File.ReadAllText("standaard-diensten.json");
+                // Read beside the program, whatever folder it is started from.
+                string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "standaard-diensten.json"));
 
                 var opties = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
                 var ruw = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, List<string>>>>(json, opties);

@@ -90,7 +90,7 @@ namespace SolveLin.WPF.ViewModels
         {
             if (string.IsNullOrWhiteSpace(Inhoud))
             {
-                _dialogService.ShowInfoDialog("De inhoud van de notitie mag niet leeg zijn.", "Validatiefout");
+                _dialogService.ShowInfoDialog("Validatiefout", "De inhoud van de notitie mag niet leeg zijn.");
                 return;
             }
 

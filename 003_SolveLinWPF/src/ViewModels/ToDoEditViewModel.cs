@@ -113,8 +113,10 @@ namespace SolveLin.WPF.ViewModels
             {
                 _toDo.AangemaaktDoorId = _sessionManager.CurrentUser.GebruikerId;
                 _toDo.AanmaakDatum = DateTime.UtcNow;
-                _toDo.Status = Core.Enums.ToDoStatus.Actief; // Zorg dat de status correct is ingesteld bij aanmaken
-                db.ToDos.Add(_toDo);
+                _toDo.Status = Core.Enums.ToDoStatus.Openstaand; // Zorg dat de status correct is ingesteld bij aanmaken
+                // Attach adds the task, whose id is still 0, but leaves the chosen assignee, who
+                // already exists, unchanged; Add would insert that user a second time.
+                db.ToDos.Attach(_toDo);
             }
             else // Update
             {
