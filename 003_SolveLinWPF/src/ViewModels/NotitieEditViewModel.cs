@@ -99,6 +99,8 @@ namespace SolveLin.WPF.ViewModels
             // Assumes a category is selected; with an empty category table SelectedCategorie is
             // null and this throws before anything is saved.
             _notitie.NotitieCategorieId = SelectedCategorie!.NotitieCategorieId;
+            // A loaded Categorie would win over the id in Update, so the navigation is cleared.
+            _notitie.Categorie = null;
             _notitie.LaatstGewijzigdOp = DateTime.UtcNow;
             _notitie.IsConcept = isConcept;
 

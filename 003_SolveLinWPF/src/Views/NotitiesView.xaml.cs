@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace SolveLin.WPF.Views;
+
+public partial class NotitiesView : UserControl
+{
+    public NotitiesView()
+    {
+        InitializeComponent();
+    }
+}
