@@ -104,6 +104,9 @@ public partial class ToDosViewModel : ObservableObject, IRecipient<ToDoOpgeslage
             toDo.VoltooidDoorId = _sessionManager.CurrentUser.GebruikerId;
         }
         toDo.LaatstGewijzigdOp = DateTime.UtcNow;
+        // LoadToDos may have filled this navigation with a loaded user; on Attach it would win
+        // over the id set above.
+        toDo.VoltooidDoor = null;
 
         using (var db = _contextFactory.CreateDbContext())
         {
