@@ -78,6 +78,8 @@ public class DatabaseTests : IDisposable
             var opgeslagen = db.ToDos.Single();
             Assert.Null(opgeslagen.ToegewezenAanId);
             Assert.Equal((ToDoStatus.Voltooid, 1, voltooidOp), (opgeslagen.Status, opgeslagen.VoltooidDoorId, opgeslagen.VoltooidOp));
+            var sam = db.Gebruikers.Include(g => g.AangemaakteToDos).Include(g => g.VoltooideToDos).Single();
+            Assert.Equal((1, 1), (sam.AangemaakteToDos.Count, sam.VoltooideToDos.Count));
         }
     }
 

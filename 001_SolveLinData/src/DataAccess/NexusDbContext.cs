@@ -42,19 +42,19 @@ namespace SolveLin.Data.DataAccess
 
             modelBuilder.Entity<ToDo>()
                 .HasOne(t => t.AangemaaktDoor)
-                .WithMany()
+                .WithMany(g => g.AangemaakteToDos)
                 .HasForeignKey(t => t.AangemaaktDoorId)
                 .OnDelete(DeleteBehavior.Restrict);
 
             modelBuilder.Entity<ToDo>()
                 .HasOne(t => t.ToegewezenAan)
-                .WithMany()
+                .WithMany(g => g.ToegewezenToDos)
                 .HasForeignKey(t => t.ToegewezenAanId)
                 .OnDelete(DeleteBehavior.Restrict);
 
             modelBuilder.Entity<ToDo>()
                 .HasOne(t => t.VoltooidDoor)
-                .WithMany()
+                .WithMany(g => g.VoltooideToDos)
                 .HasForeignKey(t => t.VoltooidDoorId)
                 .OnDelete(DeleteBehavior.Restrict);
 

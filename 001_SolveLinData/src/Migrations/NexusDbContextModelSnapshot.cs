@@ -339,19 +339,6 @@ namespace SolveLin.Data.Migrations
                     b.Property<DateOnly?>("Deadline")
                         .HasColumnType("TEXT");
 
-                    // GebruikerId, GebruikerId1 and GebruikerId2 are shadow columns. They are
-                    // separate from AangemaaktDoorId, ToegewezenAanId and VoltooidDoorId. The user
-                    // collections AangemaakteToDos, ToegewezenToDos and VoltooideToDos are bound
-                    // to these shadow columns.
-                    b.Property<int?>("GebruikerId")
-                        .HasColumnType("INTEGER");
-
-                    b.Property<int?>("GebruikerId1")
-                        .HasColumnType("INTEGER");
-
-                    b.Property<int?>("GebruikerId2")
-                        .HasColumnType("INTEGER");
-
                     b.Property<DateTime>("LaatstGewijzigdOp")
                         .HasColumnType("TEXT");
 
@@ -374,12 +361,6 @@ namespace SolveLin.Data.Migrations
                     b.HasKey("ToDoId");
 
                     b.HasIndex("AangemaaktDoorId");
-
-                    b.HasIndex("GebruikerId");
-
-                    b.HasIndex("GebruikerId1");
-
-                    b.HasIndex("GebruikerId2");
 
                     b.HasIndex("ToegewezenAanId");
 
@@ -451,30 +432,18 @@ namespace SolveLin.Data.Migrations
             modelBuilder.Entity("SolveLin.Core.Entities.ToDo", b =>
                 {
                     b.HasOne("SolveLin.Core.Entities.Gebruiker", "AangemaaktDoor")
-                        .WithMany()
+                        .WithMany("AangemaakteToDos")
                         .HasForeignKey("AangemaaktDoorId")
                         .OnDelete(DeleteBehavior.Restrict)
                         .IsRequired();
 
-                    b.HasOne("SolveLin.Core.Entities.Gebruiker", null)
-                        .WithMany("AangemaakteToDos")
-                        .HasForeignKey("GebruikerId");
-
-                    b.HasOne("SolveLin.Core.Entities.Gebruiker", null)
-                        .WithMany("ToegewezenToDos")
-                        .HasForeignKey("GebruikerId1");
-
-                    b.HasOne("SolveLin.Core.Entities.Gebruiker", null)
-                        .WithMany("VoltooideToDos")
-                        .HasForeignKey("GebruikerId2");
-
                     b.HasOne("SolveLin.Core.Entities.Gebruiker", "ToegewezenAan")
-                        .WithMany()
+                        .WithMany("ToegewezenToDos")
                         .HasForeignKey("ToegewezenAanId")
                         .OnDelete(DeleteBehavior.Restrict);
 
                     b.HasOne("SolveLin.Core.Entities.Gebruiker", "VoltooidDoor")
-                        .WithMany()
+                        .WithMany("VoltooideToDos")
                         .HasForeignKey("VoltooidDoorId")
                         .OnDelete(DeleteBehavior.Restrict);
 

@@ -47,7 +47,9 @@ public partial class ToDosViewModel : ObservableObject, IRecipient<ToDoOpgeslage
     {
         _kaarten.Clear();
         using var context = _contextFactory.CreateDbContext();
-        var toDos = context.ToDos
+        // Untracked, so the assignee's to-do collections hold no other loaded to-dos that a later
+        // Attach would follow and set back to their loaded keys.
+        var toDos = context.ToDos.AsNoTracking()
             .Include(t => t.ToegewezenAan)
             .ToList()
             .OrderBy(t => t.GroepSorteerIndex)
@@ -104,8 +106,7 @@ public partial class ToDosViewModel : ObservableObject, IRecipient<ToDoOpgeslage
             toDo.VoltooidDoorId = _sessionManager.CurrentUser.GebruikerId;
         }
         toDo.LaatstGewijzigdOp = DateTime.UtcNow;
-        // LoadToDos may have filled this navigation with a loaded user; on Attach it would win
-        // over the id set above.
+        // A completer set on this navigation would win over the id set above on Attach.
         toDo.VoltooidDoor = null;
 
         using (var db = _contextFactory.CreateDbContext())
