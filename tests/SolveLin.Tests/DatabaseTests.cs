@@ -1,8 +1,11 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using SolveLin.Core.Entities;
 using SolveLin.Core.Enums;
 using SolveLin.Data.DataAccess;
+using SolveLin.WPF.Services;
+using SolveLin.WPF.ViewModels;
 
 namespace SolveLin.Tests;
 
@@ -97,6 +100,36 @@ public class DatabaseTests : IDisposable
             var notitie = db.Notities.Include(n => n.Auteur).Include(n => n.Categorie).Single();
             Assert.Equal(("Sam", "Weekmenu"), (notitie.Auteur!.Voornaam, notitie.Categorie!.Naam));
         }
+    }
+
+    [Fact]
+    public void NotitieEdit_NewNoteSavedWithoutPickingACategorie_GetsTheFirstByName()
+    {
+        var sessie = new SessionManager(null!);
+        using (var db = _factory.CreateDbContext())
+        {
+            sessie.Login(db.Gebruikers.Find(1)!);
+        }
+        var editor = new NotitieEditViewModel(new Notitie { Inhoud = "" }, sessie, new WeakReferenceMessenger(), new GeenDialogen(), _factory);
+        editor.Inhoud = "Rustige nacht";
+        editor.PublicerenCommand.Execute(null);
+
+        using (var db = _factory.CreateDbContext())
+        {
+            Assert.Equal("Algemeen", db.Notities.Include(n => n.Categorie).Single().Categorie!.Naam);
+        }
+    }
+
+    /// <summary>
+    /// A valid save shows no dialog.
+    /// </summary>
+    private class GeenDialogen : IDialogService
+    {
+        public Gebruiker? ShowLoginDialog() => throw new InvalidOperationException();
+        public void ShowInfoDialog(string title, string message) => throw new InvalidOperationException(message);
+        public bool ShowConfirmationDialog(string title, string message) => throw new InvalidOperationException(message);
+        public void ShowNotitieEditDialog(Notitie notitie) => throw new InvalidOperationException();
+        public void ShowToDoEditDialog(ToDo toDo) => throw new InvalidOperationException();
     }
 
     [Fact]

@@ -21,7 +21,7 @@ namespace SolveLin.WPF.ViewModels
         private readonly IDialogService _dialogService;
         private readonly INexusDbContextFactory _contextFactory;
 
-        public string Title => "Nieuwe Notitie";
+        public string Title => IsNieuweNotitie ? "Nieuwe Notitie" : "Notitie Bewerken";
         public bool ActieGeslaagd { get; private set; }
 
         public bool IsNieuweNotitie => _notitie.NotitieId == 0;
@@ -52,9 +52,9 @@ namespace SolveLin.WPF.ViewModels
 
             Titel = _notitie.Titel;
             Inhoud = _notitie.Inhoud;
-            // Runs after LoadCategorieen, which defaults to the first category; if the note's
-            // category id is not in the list, this sets it back to null.
-            SelectedCategorie = Categorieen.FirstOrDefault(c => c.NotitieCategorieId == _notitie.NotitieCategorieId);
+            // Runs after LoadCategorieen, which defaults to the first category; a note whose
+            // category id is not in the list, such as a new one, keeps that default.
+            SelectedCategorie = Categorieen.FirstOrDefault(c => c.NotitieCategorieId == _notitie.NotitieCategorieId) ?? SelectedCategorie;
         }
 
         /// <summary>
