@@ -106,8 +106,6 @@ public partial class ToDosViewModel : ObservableObject, IRecipient<ToDoOpgeslage
             toDo.VoltooidDoorId = _sessionManager.CurrentUser.GebruikerId;
         }
         toDo.LaatstGewijzigdOp = DateTime.UtcNow;
-        // A completer set on this navigation would win over the id set above on Attach.
-        toDo.VoltooidDoor = null;
 
         using (var db = _contextFactory.CreateDbContext())
         {
