@@ -1,9 +1,10 @@
 using System;
 using System.Collections.ObjectModel;
+using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace SolveLin.WPF.ViewModels
 {
-    public partial class DienstDagViewModel : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
+    public partial class DienstDagViewModel : ObservableObject
     {
         public DateTime Datum { get; }
         /// <summary>
@@ -19,13 +20,13 @@ namespace SolveLin.WPF.ViewModels
         public bool IsVerleden => Datum.Date < DateTime.Today;
 
         // Algemene opmerkingsveld (bijv. leefgroep vacant + datum)
-        [CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
+        [ObservableProperty]
         private string _algemeneOpmerking;
 
-        // Lijst van degene die niet beschikbaar zijn (de gasten)
+        // Lijst van wie niet beschikbaar is (de medewerkers)
         public ObservableCollection<OnbeschikbaarheidViewModel> Onbeschikbaarheden { get; } = new();
 
-        // Lijst van aan de slag gaan diensten (verantwoordelijken)
+        // Lijst van de diensten van die dag (wie verantwoordelijk is)
         public ObservableCollection<DienstViewModel> Diensten { get; } = new();
 
         public DienstDagViewModel(DateTime datum)

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Serilog;
-using SolveLin.WPF.ViewModels;
 
 namespace SolveLin.WPF.ViewModels
 {
@@ -146,7 +145,7 @@ namespace SolveLin.WPF.ViewModels
 
             var bevestiging = _dialogService.ShowConfirmationDialog(
                 "Bevestig Verwijdering",
-                $"Weet je zeker dat je deze ToDo permanent wilt verwijderen?");
+                "Weet je zeker dat je deze ToDo permanent wilt verwijderen?");
 
             if (bevestiging)
             {
