@@ -33,16 +33,16 @@ namespace SolveLin.WPF.Services
                     // Loop door alle 7 dagen, van maandag tot en met zondag
                     for (int i = 0; i < 7; i++)
                     {
-                        var hetDag = (DayOfWeek)((1 + i) % 7);
+                        var dag = (DayOfWeek)((1 + i) % 7);
 
                         // Haal de dagnaam op uit de .NET cultuur (kleine letters: "maandag", "dinsdag")
-                        var dagNaamStandaard = cultuur.DateTimeFormat.GetDayName(hetDag);
+                        var dagNaamStandaard = cultuur.DateTimeFormat.GetDayName(dag);
 
                         // Zoek de diensten op met de dagnaam beginnend met een hoofdletter
                         if (dagenDict.TryGetValue(char.ToUpper(dagNaamStandaard[0]) + dagNaamStandaard.Substring(1),
                                 out var diensten))
                         {
-                            dienstenPerDag[hetDag] = diensten;
+                            dienstenPerDag[dag] = diensten;
                         }
                     }
 
