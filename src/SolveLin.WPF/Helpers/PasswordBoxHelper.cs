@@ -9,7 +9,7 @@ namespace SolveLin.WPF.Helpers
     /// </summary>
     public static class PasswordBoxHelper
     {
-        // Eigendom beveiligen tegen oneindige twee-weg bindingsloops
+        // Beschermt tegen oneindige lussen bij twee-weg binding
         private static bool _isUpdating;
 
         public static readonly DependencyProperty BoundPasswordProperty =
@@ -30,7 +30,7 @@ namespace SolveLin.WPF.Helpers
         {
             if (d is not PasswordBox passwordBox) return;
 
-            // Verwijder tijdelijk de evenementenlus voor 'PasswordChanged' om eindlozing te voorkomen
+            // Verwijder tijdelijk de handler voor 'PasswordChanged' om een eindeloze lus te voorkomen
             passwordBox.PasswordChanged -= HandlePasswordChanged;
 
             string? nieuwWachtwoord = (string?)e.NewValue;

@@ -9,7 +9,7 @@ namespace SolveLin.WPF.Views
 {
     public partial class PlanningView : UserControl
     {
-        // Configuratie van de real estate
+        // Afmetingen van het raster
         private const double HourHeight = 80; // Pixels per uur
         /// <summary>
         /// Every y position subtracts this, so a time before 06:00 gets a negative y and is drawn
